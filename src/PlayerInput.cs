@@ -1,0 +1,11 @@
+public class PlayerInput
+{
+    public enum ActionDirection
+    {
+        Null,
+        Up,
+        Down,
+        Left,
+        Right
+    }
+}
